@@ -1,0 +1,25 @@
+// Stands in for the native ATL and jsoncpp code of Module1.
+internal struct CStringData
+{
+    public int nRefs;
+}
+
+internal unsafe static class Module1
+{
+    internal static CStringData* ll(int ptr)
+    {
+        // A copy shares the data: one more reference.
+        ((CStringData*)ptr)->nRefs++;
+        return (CStringData*)ptr;
+    }
+
+    internal static void rt(Json.Value* s, Json.Value* t)
+    {
+        *s = *t;
+    }
+
+    internal static void rs(Json.Value* s)
+    {
+        *s = default(Json.Value);
+    }
+}
