@@ -15,7 +15,7 @@ namespace ATL
             // The handle points 0x10 bytes past its CStringData header, so step back to reach the
             // header.
             int ptr = *(int*)t - 0x10;
-            CStringData* pData = Module1.ll(ptr);
+            CStringData* pData = Module1.CloneData(ptr);
             *(int*)s = (int)((nint)pData + 0x10);
         }
     }
@@ -32,13 +32,13 @@ namespace Json
         [SpecialName]
         public unsafe static void Assign(Value* s, Value* t)
         {
-            Module1.rt(s, t);
+            Module1.Assign(s, t);
         }
 
         [SpecialName]
         public unsafe static void Release(Value* s)
         {
-            Module1.rs(s);
+            Module1.Release(s);
         }
     }
 }

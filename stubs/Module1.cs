@@ -6,19 +6,19 @@ internal struct CStringData
 
 internal unsafe static class Module1
 {
-    internal static CStringData* ll(int ptr)
+    internal static CStringData* CloneData(int ptr)
     {
         // A copy shares the data: one more reference.
         ((CStringData*)ptr)->nRefs++;
         return (CStringData*)ptr;
     }
 
-    internal static void rt(Json.Value* s, Json.Value* t)
+    internal static void Assign(Json.Value* s, Json.Value* t)
     {
         *s = *t;
     }
 
-    internal static void rs(Json.Value* s)
+    internal static void Release(Json.Value* s)
     {
         *s = default(Json.Value);
     }
