@@ -16,7 +16,7 @@ namespace ATL
             // header.
             int ptr = *(int*)t - 0x10;
             CStringData* pData = Module1.CloneData(ptr);
-            *(int*)s = (int)((nint)pData + 0x10);
+            *(int*)s = (int)pData + 0x10;
         }
     }
 }
